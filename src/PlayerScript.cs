@@ -40,8 +40,7 @@ public class PlayerScript : MonoBehaviour
         MovementController();
         ShootPrincipalProjectile();
 
-        // The upper x limit is fixed at 0; MovementClamp.y is not used.
-        transform.position = new Vector2(Mathf.Clamp(transform.position.x, MovementClamp.x, 0), transform.position.y);
+        transform.position = new Vector2(Mathf.Clamp(transform.position.x, MovementClamp.x, MovementClamp.y), transform.position.y);
         // Read after moving, so movement uses the previous frame's input.
         moveDirection = new Vector2(Input.GetAxisRaw("Horizontal"), Input.GetAxisRaw("Vertical"));
     }
