@@ -98,11 +98,13 @@ public class BossTests : EngineTest
             Update(boss);
             Assert.Equal(y, boss.transform.position.y, 3);
         }
-        globales.timerglobal = 7300;
-        Update(boss);
-        globales.timerglobal = 7301;
-        Update(boss);
-        Assert.Equal(90, Angle(boss));
+        var angles = "";
+        for (globales.timerglobal = 7299; globales.timerglobal <= 7301; globales.timerglobal++)
+        {
+            Update(boss);
+            angles += Angle(boss) + " ";
+        }
+        Assert.Equal("0 90 90 ", angles);
     }
 
     [Fact]

@@ -33,16 +33,21 @@ public class LevelTests : EngineTest
     {
         game = new Game(1);
         var hud = game.Hud;
-        var stars = new[] { "000", "100", "200", "210", "220", "221", "222", "222" };
-        for (int hp = 6; hp >= 0; hp--)
+        string Shown()
         {
-            hud.PlayerHP = hp == 6 ? 7 : hp;
-            Update(hud);
             var shown = "";
             foreach (var star in hud.hpObjects) shown += System.Array.IndexOf(hud.StarSprites, star.GetComponent<Image>().sprite);
-            Assert.Equal(hp == 6 ? "-1-1-1" : stars[hp], shown);
+            return shown;
+        }
+        hud.PlayerHP = 7;
+        Update(hud);
+        Assert.Equal("-1-1-1", Shown());
+        var stars = new[] { "000", "100", "200", "210", "220", "221", "222" };
+        for (int hp = 6; hp >= 0; hp--)
+        {
             hud.PlayerHP = hp;
             Update(hud);
+            Assert.Equal(stars[hp], Shown());
         }
         Assert.Equal(0, Application.loadedLevel);
         Application.loadedLevel = -1;
