@@ -19,12 +19,13 @@ static class Program
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             foreach (var word in words.Where(w => !Buttons.ContainsKey(w))) Console.Error.WriteLine("unknown button: " + word);
             float horizontal = (words.Contains("right") ? 1 : 0) - (words.Contains("left") ? 1 : 0);
-            var changes = game.Frame(horizontal, words.Where(w => Buttons.GetValueOrDefault(w) != null).Select(w => Buttons[w]).ToArray());
+            var changes = game.Frame(horizontal, words.Select(Buttons.GetValueOrDefault).Where(b => b != null).ToArray());
             var status = $"{game.frame} scene {game.scene}";
-            if (game.Hud)
+            var hud = game.Hud;
+            if (hud)
             {
                 var p = game.player.transform.position;
-                status += $" player {p.x:0.00},{p.y:0.00} hp {game.Hud.PlayerHP} currency {game.Hud.CurrencyCantidad}";
+                status += $" player {p.x:0.00},{p.y:0.00} hp {hud.PlayerHP} currency {hud.CurrencyCantidad}";
             }
             Console.WriteLine(status + (changes.Length > 0 ? " " + changes : ""));
         }
