@@ -126,7 +126,6 @@ public class Game
         platform.velocidad2 = 3;
         platform.tiempocambio = 20;
         platform.tiempocambio2 = 40;
-        platform.contasalto = 10;
         Make("Pit", -7, -1, 0, 3).AddComponent<ReinicioJuego>();
         Make("Door", 25, 0, trigger: true).AddComponent<Puerta>();
     }

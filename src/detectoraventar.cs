@@ -15,7 +15,7 @@ public class detectoraventar : MonoBehaviour
     private int activo = 0;
     private int activonaso = 0;
     private int contasaltoactivado = 0;
-    public int contasalto = 0;
+    public int contasalto = 10;
 
 
     // Start is called before the first frame update

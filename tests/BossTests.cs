@@ -176,7 +176,6 @@ public class BossTests : EngineTest
         platform.velocidad2 = 10;
         platform.tiempocambio = 2;
         platform.tiempocambio2 = 100;
-        platform.contasalto = 10;
         Update(platform);
         Assert.Equal(-0.1f, platform.transform.position.x, 3);
         Update(platform);
@@ -184,6 +183,7 @@ public class BossTests : EngineTest
         platform.gameObject.SendMessage("OnTriggerEnter2D", Box(12));
         Update(platform);
         Assert.Equal(0, platform.player.transform.position.x);
+        Assert.Equal(0, platform.player.transform.position.y);
         platform.gameObject.SendMessage("OnTriggerEnter2D", Box(10));
         Update(platform, 9);
         Assert.Equal(9, platform.player.transform.position.x, 3);
