@@ -138,8 +138,11 @@ public class NewPlayer : MonoBehaviour
         {
 
 
-            // Plays a new sound every frame the button is held.
-            audiop.PlayOneShot(audioReal, 1);
+            // One sound at a time while the button is held.
+            if (!audiop.isPlaying)
+            {
+                audiop.PlayOneShot(audioReal, 1);
+            }
 
             SpritePlayer.GetComponent<Animator>().SetBool("Attacking", true);
 

@@ -67,6 +67,7 @@ public class PlayerTests : EngineTest
         game.Frame(0, "PrincipalFire");
         game.Frame(0, "PrincipalFire");
         Assert.Equal(2, Count("Bullet(Clone)"));
+        Assert.Equal(1, game.player.GetComponent<AudioSource>().voices);
         game.Frame(0);
         Assert.Equal(7, player.speed);
         Assert.False(Animator.GetBool("Attacking"));

@@ -69,11 +69,14 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public bool isPlaying { get; private set; }
+        // The one-shot voices sounding together; clips here have no length, so a voice sounds until Stop.
+        public int voices { get; private set; }
 
-        public void PlayOneShot(AudioClip clip, float volumeScale) => isPlaying = true;
+        public bool isPlaying => voices > 0;
 
-        public void Stop() => isPlaying = false;
+        public void PlayOneShot(AudioClip clip, float volumeScale) => voices++;
+
+        public void Stop() => voices = 0;
     }
 
     public class Sprite : Object
